@@ -86,8 +86,15 @@ namespace SEC25_01.DataSet1TableAdapters
                     string sets = string.Join(", ", columns.Select(c => "\"" + c + "\" = @" + c));
                     _adapter = new SqliteDataAdapter("SELECT * FROM \"" + _table + "\" ORDER BY Id", Connection);
                     _adapter.TableMappings.Add("Table", _table);
-                    _adapter.InsertCommand = Command("INSERT INTO \"" + _table + "\" (" + names + ") VALUES (" + values + ") RETURNING Id", columns);
-                    _adapter.InsertCommand.UpdatedRowSource = UpdateRowSource.FirstReturnedRecord;
+                    _adapter.InsertCommand = Command("INSERT INTO \"" + _table + "\" (" + names + ") VALUES (" + values + ")", columns);
+                    _adapter.InsertCommand.UpdatedRowSource = UpdateRowSource.None;
+                    _adapter.RowUpdated += (sender, e) =>
+                    {
+                        if (e.StatementType == StatementType.Insert && e.Errors == null)
+                        {
+                            e.Row["Id"] = new SqliteCommand("SELECT last_insert_rowid()", Connection).ExecuteScalar();
+                        }
+                    };
                     _adapter.UpdateCommand = Command("UPDATE \"" + _table + "\" SET " + sets + " WHERE Id = @Id", columns);
                     _adapter.DeleteCommand = Command("DELETE FROM \"" + _table + "\" WHERE Id = @Id", new string[0]);
                 }

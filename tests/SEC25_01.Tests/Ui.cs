@@ -116,7 +116,11 @@ namespace SEC25_01.Tests
         /// <summary>Keys pressed in the active window: text, or a key such as Keys.Enter.</summary>
         public static void Type(string text)
         {
-            foreach (char c in text) Send(Focused(Form.ActiveForm ?? Application.OpenForms[0]), 0x102, (IntPtr)c, IntPtr.Zero);
+            foreach (char c in text)
+            {
+                if (c == '\t' || c == '\r') Press(c == '\t' ? Keys.Tab : Keys.Enter);
+                else Send(Focused(Form.ActiveForm ?? Application.OpenForms[0]), 0x102, (IntPtr)c, IntPtr.Zero);
+            }
         }
 
         public static void Press(Keys key) => Send(Focused(Form.ActiveForm ?? Application.OpenForms[0]), 0x100, (IntPtr)key, IntPtr.Zero);
