@@ -9,6 +9,9 @@ using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Mono.Data.Sqlite;
 using SEC25_01.Properties;
 using Xunit;
@@ -53,6 +56,21 @@ namespace SEC25_01.Tests
             }
             failure?.Throw();
         }
+
+        public const string Lookups = "INSERT INTO BandPointZs (BandName, PointZ, OnlyDirect) VALUES ('80m', 1, 0), ('2m', 2, 1);"
+            + "INSERT INTO TrxRoutes (RouteName, RouteUniqueId) VALUES ('HB9X Relay', 'R1');"
+            + "INSERT INTO ZIPLocs (ZIP, Town) VALUES ('3000', 'Bern'), ('8000', 'Zuerich');"
+            + "INSERT INTO Logs (BandUsed, BandId, PointsBand, TrXRoute, TrxRouteId, LogedRouteUniqueId, EntryDateTime, LogCall, Report, MyReport, LogZIP, MyCall)"
+            + " VALUES ('80m', 1, 1, 'HB9X Relay', 1, 'R1', '2026-12-14 10:00:00', 'HB9AA', '57', '55', '3000', 'HB9ME')";
+
+        public static Form1 Start(out GridView view)
+        {
+            Form1 form = Show<Form1>();
+            view = (GridView)Find<GridControl>(form, "gridControl1").MainView;
+            return form;
+        }
+
+        public static void Navigator(Form form, string button) => Click(Find<NavigatorButton>(form, button));
 
         /// <summary>A fresh database in a folder of its own, with the settings pointed at it.</summary>
         public static string NewDatabase(params string[] sql)
