@@ -39,6 +39,7 @@ namespace SEC25_01
             id.AutoIncrement = true;
             id.AutoIncrementSeed = -1;
             id.AutoIncrementStep = -1;
+            id.ReadOnly = true;
             table.PrimaryKey = new[] { id };
             foreach (string column in columns.Split(' '))
             {
@@ -92,7 +93,10 @@ namespace SEC25_01.DataSet1TableAdapters
                     {
                         if (e.StatementType == StatementType.Insert && e.Errors == null)
                         {
+                            DataColumn id = e.Row.Table.Columns["Id"];
+                            id.ReadOnly = false;
                             e.Row["Id"] = new SqliteCommand("SELECT last_insert_rowid()", Connection).ExecuteScalar();
+                            id.ReadOnly = true;
                         }
                     };
                     _adapter.UpdateCommand = Command("UPDATE \"" + _table + "\" SET " + sets + " WHERE Id = @Id", columns);

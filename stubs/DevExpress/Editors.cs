@@ -193,6 +193,7 @@ namespace DevExpress.XtraEditors
             _editValue = value;
             if (item is RepositoryItemTextEdit text && text.MaxLength > 0) MaxLength = text.MaxLength;
             ShowValue();
+            SelectAll();
         }
 
         internal virtual void Finish() { }
@@ -298,6 +299,7 @@ namespace DevExpress.XtraEditors
         internal void Choose(object value)
         {
             ClosePopup();
+            Focus();
             EditValue = value;
         }
 

@@ -83,7 +83,7 @@ namespace DevExpress.XtraGrid
         internal static bool IsGridKey(Keys keyData)
         {
             Keys key = keyData & Keys.KeyCode;
-            return key == Keys.Tab || key == Keys.Enter || key == Keys.Escape || key == Keys.Up || key == Keys.Down || key == Keys.PageUp || key == Keys.PageDown;
+            return key == Keys.Tab || key == Keys.Enter || key == Keys.Escape || key == Keys.Up || key == Keys.Down || key == Keys.PageUp || key == Keys.PageDown || key == Keys.Left || key == Keys.Right;
         }
 
         protected override bool IsInputKey(Keys keyData) => IsGridKey(keyData) || base.IsInputKey(keyData);
@@ -715,7 +715,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private Rectangle CellBounds(int index, GridColumn column) => ColumnBounds(RowTop(index), RowHeight).First(pair => pair.Key == column).Value;
 
-        internal GridHitInfo CalcHitInfo(Point point)
+        public GridHitInfo CalcHitInfo(Point point)
         {
             GridHitInfo hit = new GridHitInfo { HitPoint = point, RowHandle = GridControl.InvalidRowHandle };
             int index = point.Y / RowHeight - 1 + _topRow;

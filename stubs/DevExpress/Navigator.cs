@@ -72,6 +72,7 @@ namespace DevExpress.XtraEditors
             {
                 button.Click += (sender, e) =>
                 {
+                    if (!Parent.ContainsFocus) Parent.Focus();
                     object clickedRow = row();
                     NavigatorButtonClickEventArgs args = new NavigatorButtonClickEventArgs(button);
                     ButtonClick?.Invoke(this, args);

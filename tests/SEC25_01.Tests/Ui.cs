@@ -122,6 +122,8 @@ namespace SEC25_01.Tests
 
         public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
 
+        private static Control Focused() => Application.OpenForms.Cast<Form>().Select(Focused).First(c => c != null);
+
         private static Control Focused(Control root) => root.Controls.Cast<Control>().Select(Focused).FirstOrDefault(c => c != null) ?? (root.Focused ? root : null);
 
         private static void Send(Control target, int message, IntPtr wParam, IntPtr lParam)
@@ -137,17 +139,26 @@ namespace SEC25_01.Tests
             foreach (char c in text)
             {
                 if (c == '\t' || c == '\r') Press(c == '\t' ? Keys.Tab : Keys.Enter);
-                else Send(Focused(Form.ActiveForm ?? Application.OpenForms[0]), 0x102, (IntPtr)c, IntPtr.Zero);
+                else Send(Focused(), 0x102, (IntPtr)c, IntPtr.Zero);
             }
         }
 
-        public static void Press(Keys key) => Send(Focused(Form.ActiveForm ?? Application.OpenForms[0]), 0x100, (IntPtr)key, IntPtr.Zero);
+        public static void Press(Keys key) => Send(Focused(), 0x100, (IntPtr)key, IntPtr.Zero);
 
         public static void Click(Control target, int x = 5, int y = 5, bool right = false)
         {
             IntPtr at = (IntPtr)((y << 16) | x);
             Send(target, right ? 0x204 : 0x201, (IntPtr)(right ? 2 : 1), at);
             Send(target, right ? 0x205 : 0x202, IntPtr.Zero, at);
+        }
+
+        /// <summary>Clicks a cell of the grid's main view.</summary>
+        public static void ClickCell(GridControl grid, int rowHandle, string columnName)
+        {
+            GridView view = (GridView)grid.MainView;
+            int y = Enumerable.Range(0, grid.Height).First(at => view.CalcHitInfo(new Point(1, at)).RowHandle == rowHandle);
+            int x = Enumerable.Range(0, grid.Width).First(at => view.CalcHitInfo(new Point(at, y)).Column?.Name == columnName);
+            Click(grid, x, y);
         }
 
         /// <summary>Answers the next message box with the button of that text.</summary>
