@@ -196,10 +196,10 @@ namespace SEC25_01
         /// </summary>
         private void _gridView1_LogQuickNewRow()
         {
+            // Cleared here because InitNewRow sets it back to true once the new row exists.
+            __currentRowIsNewRow = false;                    // addnewrow was called thus : new row or appendnew row
             if ((Settings.Default.currLogQuickNewRow) && (__allowNewRow))
             {
-                // Cleared here because InitNewRow sets it back to true once the new row exists.
-                __currentRowIsNewRow = false;                    // addnewrow was called thus : new row or appendnew row
                 if (!gridView1.IsEditing)
                 {
                     if (__allowNewRow)

@@ -132,6 +132,10 @@ namespace SEC25_01.Tests
                 Ui.Press(Keys.Escape);
                 Assert.False(mode.Visible);
                 Assert.All(locked, c => Assert.True(c.Enabled));
+                Ui.Navigator(form, "Append");
+                Ui.Type("hb9cc\t59\t59\t8000\r\r");
+                Assert.False(mode.Visible);
+                Assert.All(locked, c => Assert.True(c.Enabled));
                 Ui.Type("\t\t\tx");
                 Assert.True(mode.Visible && mode.Text.Contains("QSO Edit Mode...") && mode.ForeColor != Color.Gold);
             });
