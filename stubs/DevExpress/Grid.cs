@@ -639,7 +639,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(DataSource))
                 {
-                    Columns.Add(new GridColumn { FieldName = property.Name, Name = "col" + property.Name, Visible = true, VisibleIndex = Columns.Count });
+                    Columns.Add(new GridColumn { FieldName = property.Name, Name = "col" + property.Name, Visible = true, VisibleIndex = Columns.Count, OptionsColumn = { ReadOnly = property.IsReadOnly } });
                 }
             }
             if (_newRow == null && (_focused < 0 || _focused >= DataRowCount)) _focused = Clamp(_focused < 0 ? 0 : _focused);
