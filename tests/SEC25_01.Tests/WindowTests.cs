@@ -45,7 +45,7 @@ namespace SEC25_01.Tests
                 Ui.Click(Ui.Find<TileBarItem>(form, tile));
                 Form window = Application.OpenForms.Cast<Form>().Single(f => f != form);
                 Ui.Navigator(window, "Append");
-                Ui.Type("9" + keys);
+                Ui.Type(keys);
                 window.Close();
             });
             Assert.Equal(rows, Ui.Sql(query));
