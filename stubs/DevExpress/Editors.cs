@@ -131,7 +131,12 @@ namespace DevExpress.XtraEditors.Repository
 
         internal override TextEdit CreateEditor() => new SearchLookUpEdit();
 
+        private BindingSource _popupRows;
+
         internal DataView Rows => (DataView)((BindingSource)DataSource).List;
+
+        /// <summary>The rows the popups show and filter, one view of the lookup table for all of them.</summary>
+        internal BindingSource PopupRows => _popupRows ?? (_popupRows = new BindingSource { DataSource = new DataView(Rows.Table) });
 
         /// <summary>The display member of the row holding the value; empty when no row holds it.</summary>
         internal override string FormatValue(FormatInfo format, object value)
@@ -290,6 +295,12 @@ namespace DevExpress.XtraEditors
 
         internal override void Finish() => ClosePopup();
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) _popup?.Dispose();
+            base.Dispose(disposing);
+        }
+
         internal override void OnTyped()
         {
             ShowPopup();
@@ -359,7 +370,6 @@ namespace DevExpress.XtraEditors.Popup
     {
         private readonly SearchLookUpEdit _edit;
         private readonly GridControl _grid = new GridControl { Dock = DockStyle.Fill, TakesFocus = false };
-        private readonly BindingSource _rows = new BindingSource();
 
         public PopupSearchLookUpEditForm(SearchLookUpEdit edit)
         {
@@ -380,9 +390,9 @@ namespace DevExpress.XtraEditors.Popup
 
         internal void Open()
         {
-            _rows.DataSource = new DataView(_edit.Properties.Rows.Table);
+            _edit.Properties.PopupRows.Filter = null;
             _grid.MainView = View;
-            _grid.DataSource = _rows;
+            _grid.DataSource = _edit.Properties.PopupRows;
             Form form = _edit.FindForm();
             Point below = form.PointToClient(_edit.Parent.PointToScreen(new Point(_edit.Left, _edit.Bottom)));
             if (below.Y + Height > form.ClientSize.Height) below.Y -= Height + _edit.Height;
@@ -407,7 +417,7 @@ namespace DevExpress.XtraEditors.Popup
             {
                 pattern.Append("[]*%".IndexOf(c) >= 0 ? "[" + c + "]" : c == '\'' ? "''" : c.ToString());
             }
-            _rows.Filter = text.Length == 0 ? null : string.Join(" OR ", View.VisibleColumns.Select(
+            _edit.Properties.PopupRows.Filter = text.Length == 0 ? null : string.Join(" OR ", View.VisibleColumns.Select(
                 column => "CONVERT([" + column.FieldName + "], 'System.String') LIKE '%" + pattern + "%'"));
             View.FocusedRowHandle = 0;
         }
