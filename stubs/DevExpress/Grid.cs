@@ -434,21 +434,28 @@ namespace DevExpress.XtraGrid.Views.Base
             if (editor == null) return;
             ActiveEditor = null;
             editor.Finish();
-            if (post && editor.EditValueModified)
+            if (post && editor.EditValueModified && Fits(_editorColumn, editor.EditValue))
             {
-                try
-                {
-                    ToColumnType(GetDataRow(_focused).Table.Columns[_editorColumn.FieldName], editor.EditValue);
-                    SetRowCellValue(_focused, _editorColumn, editor.EditValue);
-                }
-                catch (Exception e) when (e is FormatException || e is OverflowException || e is InvalidCastException)
-                {
-                }
+                SetRowCellValue(_focused, _editorColumn, editor.EditValue);
             }
             GridControl.Focus();
             GridControl.Controls.Remove(editor);
             GridControl.BeginInvoke((Action)editor.Dispose);
             Changed();
+        }
+
+        /// <summary>Whether the column can hold the value; a value that does not fit is not posted.</summary>
+        private bool Fits(GridColumn column, object value)
+        {
+            try
+            {
+                ToColumnType(GetDataRow(_focused).Table.Columns[column.FieldName], value);
+                return true;
+            }
+            catch (Exception e) when (e is FormatException || e is OverflowException || e is InvalidCastException)
+            {
+                return false;
+            }
         }
 
         internal void RaiseCellValueChanging(object value)
