@@ -88,16 +88,20 @@ namespace SEC25_01.Tests
         [Fact]
         public void DupeCallIsShownAtOnceAndRefused()
         {
-            Ui.NewDatabase(Ui.Lookups, "INSERT INTO Logs (BandUsed, TrXRoute, LogCall, Report, LogZIP) VALUES ('80m', 'HB9X Relay', 'HB9BB', '59', '8000')");
+            Ui.NewDatabase(Ui.Lookups, "INSERT INTO Logs (BandUsed, TrXRoute, LogCall, Report, LogZIP) VALUES ('2m', 'HB9X Relay', 'HB9CC', '59', '8000'), ('80m', 'HB9X Relay', 'HB9BB', '59', '8000')");
             Ui.Run(() =>
             {
                 Form1 form = Ui.Start(out GridView view);
-                Ui.Type("\t\t\thb9aa");
-                Assert.True(Ui.Find<LabelControl>(form, "labelControl1").Visible);
+                LabelControl dupe = Ui.Find<LabelControl>(form, "labelControl1");
+                Ui.Type("\t\t\thb9cc");
+                Assert.False(dupe.Visible);
+                Ui.Press(Keys.Escape);
+                Ui.Type("hb9aa");
+                Assert.True(dupe.Visible);
                 Ui.Answer("No");
                 Ui.Navigator(form, "EndEdit");
             });
-            Assert.Equal("HB9AA\nHB9BB\n", Ui.Sql("SELECT LogCall FROM Logs"));
+            Assert.Equal("HB9AA\nHB9CC\nHB9BB\n", Ui.Sql("SELECT LogCall FROM Logs"));
         }
 
         [Fact]
