@@ -89,6 +89,8 @@ namespace SEC25_01.DataSet1TableAdapters
                     _adapter.TableMappings.Add("Table", _table);
                     _adapter.InsertCommand = Command("INSERT INTO \"" + _table + "\" (" + names + ") VALUES (" + values + ")", columns);
                     _adapter.InsertCommand.UpdatedRowSource = UpdateRowSource.None;
+                    // The id is read back after each insert; an INSERT ... RETURNING does not reach the
+                    // row through Mono's data adapter.
                     _adapter.RowUpdated += (sender, e) =>
                     {
                         if (e.StatementType == StatementType.Insert && e.Errors == null)
