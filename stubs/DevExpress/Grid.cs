@@ -788,7 +788,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
             if (ActiveEditor != null && FocusedIndex >= _topRow && FocusedIndex < _topRow + VisibleRowCount) ActiveEditor.Bounds = CellBounds(FocusedIndex, _editorColumn);
-            GridControl.EmbeddedNavigator.ShowPosition(FocusedIndex + 1, RowCount);
+            GridControl.EmbeddedNavigator.ShowPosition(_focused == GridControl.InvalidRowHandle ? 0 : FocusedIndex + 1, RowCount);
         }
 
         private void DrawIndicator(Graphics g, int rowHandle, Rectangle bounds, string mark)
