@@ -31,6 +31,19 @@ namespace SEC25_01.Tests
         }
 
         [Fact]
+        public void FirstContactOfAnEmptyLogStartsAtTheBand()
+        {
+            Ui.NewDatabase(Ui.Lookups, "DELETE FROM Logs");
+            Ui.Run(() =>
+            {
+                Form1 form = Ui.Start(out GridView view);
+                Ui.Navigator(form, "Append");
+                Ui.Type("80\r\r");
+                Assert.Equal(new object[] { "80m", 1, "TrXRoute" }, Cells(view, "BandUsed", "BandId").Concat(new[] { view.FocusedColumn.FieldName }));
+            });
+        }
+
+        [Fact]
         public void RouteFromThePopupBringsItsIdsAndClearingStoresDirect()
         {
             Ui.NewDatabase(Ui.Lookups, "UPDATE Logs SET TrXRoute = 'DIRECT', TrxRouteId = NULL");
