@@ -31,6 +31,19 @@ namespace SEC25_01.Tests
             });
         }
 
+        [Fact]
+        public void DropDownClosesWhenOneOfItsTilesIsClicked()
+        {
+            Ui.NewDatabase();
+            Ui.Run(() =>
+            {
+                Form1 form = Ui.Start(out GridView view);
+                Ui.Click(Ui.Find<TileBarItem>(form, "tileBarItem10"));
+                Ui.Click(Ui.Find<TileBarItem>(form, "tileBarItem21"));
+                Assert.False(Ui.Find<TileBarDropDownContainer>(form, "tileBarDropDownContainer1").Visible);
+            });
+        }
+
         [Theory]
         [InlineData("tileBarItem21", "\t6cm\t5\t1", "SELECT BandName, PointZ, OnlyDirect FROM BandPointZs", "6cm|5|1\n")]
         [InlineData("tileBarItem22", "\tHB9Y Relay\tHB9Y\t145", "SELECT RouteName, RouteCall, QRGrx FROM TrxRoutes", "HB9Y Relay|HB9Y|145\n")]
