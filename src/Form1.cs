@@ -389,15 +389,16 @@ namespace SEC25_01
         /// <summary>
         /// Dupe check runs while the value is changing, before it reaches the row, so the changed
         /// column is read from e.Value and the other two from the row. A contact is a dupe when
-        /// call, band and route all equal those of another row.
+        /// call, band and route all equal those of another row; a change in any other column keeps
+        /// the last result.
         /// </summary>
         private void gridView1_CellValueChanging(object sender, CellValueChangedEventArgs e)
         {
-            __dupeEntryFound = false;
             if ((e.Column == colLogCall) |
                 (e.Column == colBandUsed) |
                 (e.Column == colTrXRoute))
             {
+                __dupeEntryFound = false;
                 String _compLogCall;
                 String _compBandUsed;
                 String _compTrxRoute;
@@ -950,7 +951,7 @@ namespace SEC25_01
             string _tmpLayout = "gridView1_Layout_TEMP.XML";
             string _expLayout = "gridView1_Layout_Export.XML";
             var _optCSVExport = new CsvExportOptions();
-            bool _printHeaderExport;
+            bool _printHeaderExport = gridView1.OptionsPrint.PrintHeader;
 
             SimpleButton b = sender as SimpleButton;
             b.Enabled = false;

@@ -96,7 +96,7 @@ namespace SEC25_01.Tests
                 Ui.Type("\t\t\thb9cc");
                 Assert.False(dupe.Visible);
                 Ui.Press(Keys.Escape);
-                Ui.Type("hb9aa");
+                Ui.Type("hb9aa\t5");
                 Assert.True(dupe.Visible);
                 Ui.Answer("No");
                 Ui.Navigator(form, "EndEdit");
