@@ -976,23 +976,30 @@ namespace SEC25_01
             // The current layout must be saved before the export layout is loaded, otherwise the
             // operator's columns are lost.
             gridView1.SaveLayoutToXml(aPathTMP.ToString());
-            gridView1.RestoreLayoutFromXml(aPathExport.ToString());
-            _printHeaderExport = gridView1.OptionsPrint.PrintHeader;
-            gridView1.OptionsPrint.PrintHeader = false;
-            gridView1.OptionsPrint.ExpandAllDetails = true;
-            _optCSVExport.Separator = ";";
-            gridView1.ExportToCsv(aPath.ToString(), _optCSVExport);
-            // Print header is restored before the layout so the grid returns to its former state.
-            gridView1.OptionsPrint.PrintHeader = _printHeaderExport;
-            gridView1.RestoreLayoutFromXml(aPathTMP.ToString());
-
-            Boolean fileExist = System.IO.File.Exists(aPathTMP.ToString());
-            if (fileExist) // remove tmp
+            try
             {
-                System.IO.File.Delete(aPathTMP.ToString());
+                gridView1.RestoreLayoutFromXml(aPathExport.ToString());
+                _printHeaderExport = gridView1.OptionsPrint.PrintHeader;
+                gridView1.OptionsPrint.PrintHeader = false;
+                gridView1.OptionsPrint.ExpandAllDetails = true;
+                _optCSVExport.Separator = ";";
+                gridView1.ExportToCsv(aPath.ToString(), _optCSVExport);
             }
+            finally
+            {
+                // Also when the export fails: print header is restored before the layout so the
+                // grid returns to its former state.
+                gridView1.OptionsPrint.PrintHeader = _printHeaderExport;
+                gridView1.RestoreLayoutFromXml(aPathTMP.ToString());
 
-            b.Enabled = true;
+                Boolean fileExist = System.IO.File.Exists(aPathTMP.ToString());
+                if (fileExist) // remove tmp
+                {
+                    System.IO.File.Delete(aPathTMP.ToString());
+                }
+
+                b.Enabled = true;
+            }
         }
 
     }
