@@ -593,8 +593,8 @@ namespace SEC25_01
                             {
                                 // The PointsBand summary is a plain Sum; an empty log gives 0
                                 // points and a total of 0.
-                                object rawpPointsBandValue = view.Columns[colPointsBand.FieldName].SummaryItem.SummaryValue;
-                                __totalLoggedPoints = Convert.ToInt32(rawpPointsBandValue);
+                                object rawPointsBandValue = view.Columns[colPointsBand.FieldName].SummaryItem.SummaryValue;
+                                __totalLoggedPoints = Convert.ToInt32(rawPointsBandValue);
                                 __totalLoggedPoints = __colLogZIPNumUniqueValues * __totalLoggedPoints; // Zip Uniq * Band Uniq
                                 e.TotalValue = __totalLoggedPoints;     
                                 break;
