@@ -47,8 +47,8 @@ namespace SEC25_01
         private String __ExecSetup = "Execute correct Setup!";
         private String __ValidateRow_NotEmpty = " can not be empty";
         private String __ValidateRow_ValToShort = " value is to short";
-        private String __labelControll2Text_EditMode = "QSO Edit Mode...";
-        private String __labelControll2Text_ContestM = "Contest  Mode...";
+        private String __labelControl2Text_EditMode = "QSO Edit Mode...";
+        private String __labelControl2Text_ContestM = "Contest  Mode...";
 
         /// <summary>
         /// Rebinds all four table adapters to the stored connection string when setup flags a new
@@ -137,13 +137,13 @@ namespace SEC25_01
             // designer text stay and keep the text clear of the label image.
             if (__currentRowIsNewRow)
             {
-                labelControl2.Text = labelControl2.Text.Replace(__labelControll2Text_EditMode, __labelControll2Text_ContestM);
+                labelControl2.Text = labelControl2.Text.Replace(__labelControl2Text_EditMode, __labelControl2Text_ContestM);
                 labelControl2.BackColor = System.Drawing.Color.Black;
                 labelControl2.ForeColor = System.Drawing.Color.Gold;
             }
             else
             {
-                labelControl2.Text = labelControl2.Text.Replace(__labelControll2Text_ContestM, __labelControll2Text_EditMode);
+                labelControl2.Text = labelControl2.Text.Replace(__labelControl2Text_ContestM, __labelControl2Text_EditMode);
                 // Restores the colors saved in Form1_Load; this only works because Load runs
                 // before the first repaint calls this method.
                 labelControl2.BackColor = __labelControl2BackColor;
