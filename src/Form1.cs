@@ -54,7 +54,7 @@ namespace SEC25_01
         /// Rebinds all four table adapters to the stored connection string when setup flags a new
         /// one; it must run before any Fill, otherwise data comes from the designer connection.
         /// </summary>
-        private void _setAppPahtConnStr()
+        private void _setAppPathConnStr()
         {
             if (Settings.Default._newConnStr)                      // Connections re-assit if neccesssary
             {
@@ -69,7 +69,7 @@ namespace SEC25_01
         {
             InitializeComponent();
 
-            _setAppPahtConnStr();
+            _setAppPathConnStr();
             // Logs are loaded in the constructor; the lookup tables follow in Form1_Load.
             logsTableAdapter1.Fill(dataSet11.Logs);
 
@@ -958,18 +958,18 @@ namespace SEC25_01
 
             StringBuilder aPath = new StringBuilder();
             aPath.Append(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
-            aPath.Append(Program._gPahtLevel);
+            aPath.Append(Program._gPathSeparator);
             aPath.Append(Settings.Default._setupSECExportFileName);
             Settings.Default._expPathCSV = aPath.ToString();          // for UI
 
             StringBuilder aPathTMP = new StringBuilder();             // save current layout
             aPathTMP.Append(Settings.Default._dbPath);
-            aPathTMP.Append(Program._gPahtLevel);
+            aPathTMP.Append(Program._gPathSeparator);
             aPathTMP.Append(_tmpLayout);
 
             StringBuilder aPathExport = new StringBuilder();             // restore Export layout
             aPathExport.Append(Settings.Default._dbPath);
-            aPathExport.Append(Program._gPahtLevel);
+            aPathExport.Append(Program._gPathSeparator);
             aPathExport.Append(_expLayout);
 
 

@@ -9,7 +9,7 @@ namespace SEC25_01
         /// <summary>
         /// Separator put between a folder and a file name when paths are built.
         /// </summary>
-        public static readonly char _gPahtLevel = Path.DirectorySeparatorChar;
+        public static readonly char _gPathSeparator = Path.DirectorySeparatorChar;
 
         [STAThread]
         static void Main()
