@@ -28,7 +28,8 @@ namespace SEC25_01.Tests
         {
             Ui.NewDatabase();
             string connection = Settings.Default._connStr;
-            Directory.Delete(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), true);    // a fresh home folder
+            string home = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            if (Directory.Exists(home)) Directory.Delete(home, true);                      // a fresh home folder
             Settings.Default.Reload();
             Settings.Default._newConnStr = true;
             Settings.Default._connStr = connection;
